@@ -18,6 +18,7 @@ namespace SN_TOOL
             this.label1 = new System.Windows.Forms.Label();
             this.btn_reset_no = new System.Windows.Forms.Button();
             this.btn_reset_yes = new System.Windows.Forms.Button();
+            this.Reset = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // label1
@@ -49,11 +50,22 @@ namespace SN_TOOL
             this.btn_reset_yes.UseVisualStyleBackColor = true;
             this.btn_reset_yes.Click += new System.EventHandler(this.btn_reset_yes_Click);
             // 
+            // Reset
+            // 
+            this.Reset.Location = new System.Drawing.Point(180, 54);
+            this.Reset.Name = "Reset";
+            this.Reset.Size = new System.Drawing.Size(75, 23);
+            this.Reset.TabIndex = 23;
+            this.Reset.Text = "Clear";
+            this.Reset.UseVisualStyleBackColor = true;
+            this.Reset.Click += new System.EventHandler(this.Reset_Click);
+            // 
             // frmKeyPw
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(213, 89);
+            this.ClientSize = new System.Drawing.Size(269, 89);
+            this.Controls.Add(this.Reset);
             this.Controls.Add(this.btn_reset_yes);
             this.Controls.Add(this.btn_reset_no);
             this.Controls.Add(this.label1);
@@ -68,5 +80,6 @@ namespace SN_TOOL
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Button btn_reset_no;
         private System.Windows.Forms.Button btn_reset_yes;
+        private System.Windows.Forms.Button Reset;
     }
 }
