@@ -79,6 +79,8 @@ namespace SN_TOOL
         private void btn_reset_Click(object sender, EventArgs e)
         {
             new frmKeyPw().ShowDialog(this);
+            // Under Mono, the boxes that the dialog refreshed are drawn anew only on a repaint.
+            this.Refresh();
         }
 
     }
