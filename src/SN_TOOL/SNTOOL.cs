@@ -58,10 +58,8 @@ namespace SN_TOOL
         public void showform_keypw()
         {
             UInt16 card = Global.M114GL.giSelectCardArrary[Global.M114GL.switchcardindex];
-            if (CPCI_M114GL_SECURITY.CS_M114GL_get_key_password(card, ref Global.M114GL.getKeyPw_Arrary[0]) == 0)
-                txt_keypw.Text = BitConverter.ToString(Global.M114GL.getKeyPw_Arrary);
-            else
-                txt_keypw.Text = "";
+            Int16 sts = CPCI_M114GL_SECURITY.CS_M114GL_get_key_password(card, ref Global.M114GL.getKeyPw_Arrary[0]);
+            txt_keypw.Text = ShownKey(sts, Global.M114GL.getKeyPw_Arrary);
         }
 
         /// <summary>
@@ -70,10 +68,16 @@ namespace SN_TOOL
         public void showform_product_key()
         {
             UInt16 card = Global.M114GL.giSelectCardArrary[Global.M114GL.switchcardindex];
-            if (CPCI_M114GL_SECURITY.CS_M114GL_get_card_product_key(card, ref Global.M114GL.getProductKey_Arrary[0]) == 0)
-                txt_product_key.Text = BitConverter.ToString(Global.M114GL.getProductKey_Arrary);
-            else
-                txt_product_key.Text = "";
+            Int16 sts = CPCI_M114GL_SECURITY.CS_M114GL_get_card_product_key(card, ref Global.M114GL.getProductKey_Arrary[0]);
+            txt_product_key.Text = ShownKey(sts, Global.M114GL.getProductKey_Arrary);
+        }
+
+        /// <summary>
+        /// The key read as hex (e.g. 30-30-...), or nothing when the read did not answer 0.
+        /// </summary>
+        private static string ShownKey(Int16 sts, Byte[] key)
+        {
+            return sts == 0 ? BitConverter.ToString(key) : "";
         }
 
         private void btn_reset_Click(object sender, EventArgs e)
