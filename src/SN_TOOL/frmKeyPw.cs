@@ -52,9 +52,9 @@ namespace SN_TOOL
             CPCI_M114GL_SECURITY.CS_M114GL_set_card_product_key(Global.M114GL.giSelectCardArrary[Global.M114GL.switchcardindex], ref Global.M114GL.setProductKey_Arrary[0]);
             // The views refresh only after both writes and a 500 ms pause.
             System.Threading.Thread.Sleep(500);
-            SNTOOL amn = (SNTOOL)this.Owner;
-            amn.showform_keypw();
-            amn.showform_product_key();
+            SNTOOL main = (SNTOOL)this.Owner;
+            main.showform_keypw();
+            main.showform_product_key();
             this.Close();
         }
 
